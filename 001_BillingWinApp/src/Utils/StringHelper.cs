@@ -1,0 +1,45 @@
+using Billing_Win_App.DAL.SQLite.Entities;
+using System;
+
+namespace Billing_Win_App.Utils
+{
+    public static class StringHelper
+    {
+        public static string AddCommaBefore(string returnValue, string newValue)
+        {
+            return (!string.IsNullOrWhiteSpace(returnValue) ? ", " : "") + newValue;
+        }
+
+        public static string ToPrice(decimal priceValue)
+        {
+            return "₹ " + priceValue.ToString("0.00");
+        }
+
+        public static string FormatFullAddress(DefaultAddress? address)
+        {
+            string returnValue = String.Empty;
+
+            if (address == null) return returnValue;
+
+            if (!string.IsNullOrWhiteSpace(address.AddressLine1))
+                returnValue += address.AddressLine1;
+
+            if (!string.IsNullOrWhiteSpace(address.AddressLine2))
+                returnValue = !string.IsNullOrWhiteSpace(returnValue) ? returnValue + ", " + address.AddressLine2 : address.AddressLine2;
+
+            if (!string.IsNullOrWhiteSpace(address.City))
+                returnValue = !string.IsNullOrWhiteSpace(returnValue) ? returnValue + ", " + address.City : address.City;
+
+            if (!string.IsNullOrWhiteSpace(address.State))
+                returnValue = !string.IsNullOrWhiteSpace(returnValue) ? returnValue + ", " + address.State : address.State;
+
+            if (!string.IsNullOrWhiteSpace(address.PinOrZipCode))
+                returnValue = !string.IsNullOrWhiteSpace(returnValue) ? returnValue + " - " + address.PinOrZipCode : address.PinOrZipCode;
+
+            if (!string.IsNullOrWhiteSpace(address.Country))
+                returnValue = !string.IsNullOrWhiteSpace(returnValue) ? returnValue + ", " + address.Country : address.Country;
+
+            return returnValue;
+        }
+    }
+}

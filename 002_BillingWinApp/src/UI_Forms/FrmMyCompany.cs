@@ -1,0 +1,211 @@
+using Billing_Win_App.Database.DB_Entities;
+using Billing_Win_App.Database.Services;
+using Billing_Win_App.Utils;
+using System;
+using System.Windows.Forms;
+
+namespace Billing_Win_App.UI_Forms
+{
+    public partial class FrmMyCompany : Form
+    {
+        private readonly MyCompanyService _myCompanyService;
+        private MyCompany myCompanyDetail;
+
+        public FrmMyCompany()
+        {
+            InitializeComponent();
+            _myCompanyService = new MyCompanyService();
+            // Gives myCompanyDetail a value before Load runs, so it is never null.
+            myCompanyDetail = MyCompany.Init();
+        }
+
+        private void FrmMyCompany_Load(object sender, EventArgs e)
+        {
+            // Get may return null when no details are stored yet. Falling back to Init keeps
+            // myCompanyDetail non-null for the form fill and for saving.
+            myCompanyDetail = _myCompanyService.Get() ?? MyCompany.Init();
+            SetInitialCompanyData();
+        }
+
+        private void SetInitialCompanyData()
+        {
+            txtGST.Text = myCompanyDetail.GSTOrTIN ?? string.Empty;
+            txtCompanyName.Text = myCompanyDetail.Name ?? string.Empty;
+            txtOwnerName.Text = myCompanyDetail.OwnerName ?? string.Empty;
+            txtContact.Text = myCompanyDetail.Contact ?? string.Empty;
+            txtEmail.Text = myCompanyDetail.Email ?? string.Empty;
+            txtWebsite.Text = myCompanyDetail.Website ?? string.Empty;
+
+            txtCGSTPerValue.Text = myCompanyDetail.CGSTValue.ToString();
+            txtSGSTPerValue.Text = myCompanyDetail.SGSTValue.ToString();
+
+            txtAddLine1.Text = myCompanyDetail.AddressLine1 ?? string.Empty;
+            txtAddLine2.Text = myCompanyDetail.AddressLine2 ?? string.Empty;
+            txtCity.Text = myCompanyDetail.City ?? string.Empty;
+            txtState.Text = myCompanyDetail.State ?? string.Empty;
+            txtCountry.Text = myCompanyDetail.Country ?? string.Empty;
+            txtPinCode.Text = myCompanyDetail.PinOrZipCode ?? string.Empty;
+        }
+
+        private void BtnReset_Click(object sender, EventArgs e)
+        {
+            DialogResult confirmDialogResult = FormHelper.ShowMsgConfirmBox("Are you sure you want to reset everything in this form?", "Discard Changes");
+            if (confirmDialogResult == DialogResult.Yes)
+            {
+                // Only TextBoxes placed directly on the form are cleared, including both GST
+                // percentage boxes. myCompanyDetail keeps the values it was loaded with.
+                foreach (Control ctr in this.Controls)
+                {
+                    if (ctr is not TextBox) continue;
+                    (ctr as TextBox).Text = string.Empty;
+                }
+
+                lblFormError.Text = string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// Every failing rule is appended to one comma-separated message instead of stopping at the
+        /// first error. Email, website and pin code are checked only when filled in. The address,
+        /// city, state and country fields are never checked.
+        /// </summary>
+        private bool ValidateMyCompanyForm()
+        {
+            lblFormError.Text = string.Empty;
+            string errorMsg = string.Empty;
+
+            // GSTIN/UIN validation
+            if (string.IsNullOrWhiteSpace(txtGST.Text))
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, "GSTIN/UIN is required");
+            else if (!ValidatorUtil.ValidateGST(txtGST.Text.Trim()))
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, "Invalid GSTIN/UIN (i.e. 22AAAAA0000A1Z5)");
+
+            // CompanyName validation
+            if (string.IsNullOrWhiteSpace(txtCompanyName.Text))
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, "Company Name is required");
+
+            // OwnerName validation
+            if (string.IsNullOrWhiteSpace(txtOwnerName.Text))
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, "Owner Name is required");
+
+            // Contact validation
+            if (string.IsNullOrWhiteSpace(txtContact.Text))
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, "Contact Number is required");
+            else if (!ValidatorUtil.ValidateContactNumber(txtContact.Text.Trim()))
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, "Invalid contact number (i.e. +919876543210)");
+
+            // Email validation
+            if (!string.IsNullOrWhiteSpace(txtEmail.Text) && !ValidatorUtil.ValidateEmail(txtEmail.Text.Trim()))
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, "Invalid email (i.e. email@domain.com)");
+
+            // Website validation
+            if (!string.IsNullOrWhiteSpace(txtWebsite.Text) && !ValidatorUtil.ValidateWebsite(txtWebsite.Text.Trim()))
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, "Invalid website format (i.e. https://www.google.com)");
+
+            // CGST and SGST percentage validation
+            if (string.IsNullOrWhiteSpace(txtCGSTPerValue.Text))
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, "CGST value is required");
+
+            if (string.IsNullOrWhiteSpace(txtSGSTPerValue.Text))
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, "SGST value is required");
+
+            // ZipOrPinCode validation
+            if (!string.IsNullOrWhiteSpace(txtPinCode.Text) && !ValidatorUtil.ValidateZipOrPinCode(txtPinCode.Text.Trim()))
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, "Invalid zip/pin code (i.e. 102030)");
+
+            if (!string.IsNullOrWhiteSpace(errorMsg)) lblFormError.Text = errorMsg;
+
+            // Returns true only when no error text was collected.
+            return string.IsNullOrWhiteSpace(errorMsg);
+        }
+
+        private void BtnSubmit_Click(object sender, EventArgs e)
+        {
+            // Step-1: Validation
+            if (!ValidateMyCompanyForm()) return ;
+
+            // Step-2: Save
+            btnSubmit.Enabled = false;
+            btnReset.Enabled = false;
+
+            myCompanyDetail.GSTOrTIN = txtGST.Text ?? string.Empty;
+            myCompanyDetail.Name = txtCompanyName.Text ?? string.Empty;
+            myCompanyDetail.OwnerName = txtOwnerName.Text ?? string.Empty;
+            myCompanyDetail.Contact = txtContact.Text ?? string.Empty;
+            myCompanyDetail.Email = txtEmail.Text ?? string.Empty;
+            myCompanyDetail.Website = txtWebsite.Text ?? string.Empty;
+            // Validation only checks that these fields are not blank. The digits-only and
+            // at-most-28 rules come from the KeyPress and KeyUp handlers on the two boxes.
+            myCompanyDetail.CGSTValue = Int32.Parse(txtCGSTPerValue.Text);
+            myCompanyDetail.SGSTValue = Int32.Parse(txtSGSTPerValue.Text);
+            myCompanyDetail.AddressLine1 = txtAddLine1.Text ?? string.Empty;
+            myCompanyDetail.AddressLine2 = txtAddLine2.Text ?? string.Empty;
+            myCompanyDetail.City = txtCity.Text ?? string.Empty;
+            myCompanyDetail.State = txtState.Text ?? string.Empty;
+            myCompanyDetail.Country = txtCountry.Text ?? string.Empty;
+            myCompanyDetail.PinOrZipCode = txtPinCode.Text ?? string.Empty;
+
+            var isSaved = _myCompanyService.Save(myCompanyDetail);
+            // Save returning null is treated as failure, and the message is shown on the form.
+            if (isSaved == null)
+                lblFormError.Text = "Something went wrong, contact Administrator.";
+            else
+                FormHelper.ShowMsgSuccessBox("Your company details saved successfully", "Success");
+
+            btnSubmit.Enabled = true;
+            btnReset.Enabled = true;
+        }
+
+        private void TxtCGSTPerValue_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            CheckValid_GSTPercentageValue(sender, e);
+        }
+
+        private void TxtSGSTPerValue_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            CheckValid_GSTPercentageValue(sender, e);
+        }
+
+        private void TxtCGSTPerValue_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateGSTPercentageValue(sender, e);
+        }
+
+        private void TxtSGSTPerValue_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateGSTPercentageValue(sender, e);
+        }
+
+        private void CheckValid_GSTPercentageValue(object sender, KeyPressEventArgs e)
+        {
+            // Only digits and backspace allowed
+            if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != (char)8)
+            {
+                e.Handled = true;
+            }
+        }
+
+        private void ValidateGSTPercentageValue(object sender, KeyEventArgs e)
+        {
+            var txtBox = sender as TextBox;
+            if (txtBox != null)
+            {
+                var currentValue = txtBox.Text;
+                if (!string.IsNullOrWhiteSpace(currentValue) && Int32.TryParse(currentValue, out int inputVal))
+                {
+                    // KeyUp fires after the key has changed the text, so the whole value can be
+                    // checked here. For example, typing "2" then "9" gives 29, which is over the
+                    // cap, so the text is replaced with "28".
+                    if (inputVal > 28)
+                    {
+                        txtBox.Text = "28";
+                        // Setting Text moves the caret to the start, so it is put back at the end.
+                        // Without this, the next keystroke would be inserted before the digits.
+                        txtBox.SelectionStart = txtBox.Text.Length;
+                        txtBox.SelectionLength = 0;
+                    }
+                }
+            }
+        }
+    }
+}
