@@ -8,7 +8,7 @@ namespace Billing_Win_App.Common
     {
         public static string Encrypt(string plainText)
         {
-            const string strKey= "BASE64_256_BIT_KEY_PLACEHOLDER", strIV = "BASE64_128_BIT_IV_PLACEHOLDER";
+            const string strKey= "l3u0PDGhry/CZ8bB15b27TOTR5uewE11+a1WOKzzXzI=", strIV = "n7TtJ4R3TSwM0IBRjgyqRA==";
 
             using Aes aes = Aes.Create();
 

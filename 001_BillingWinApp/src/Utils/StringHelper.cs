@@ -1,4 +1,4 @@
-using Billing_Win_App.DAL.SQLite.Entities;
+using DefaultAddress = Billing_Win_App.Database.DB_Entities.Common.Address;
 using System;
 
 namespace Billing_Win_App.Utils
@@ -10,12 +10,12 @@ namespace Billing_Win_App.Utils
             return (!string.IsNullOrWhiteSpace(returnValue) ? ", " : "") + newValue;
         }
 
-        public static string ToPrice(decimal priceValue)
+        public static string ToPrice(this decimal priceValue)
         {
             return "₹ " + priceValue.ToString("0.00");
         }
 
-        public static string FormatFullAddress(DefaultAddress? address)
+        internal static string FormatFullAddress(DefaultAddress? address)
         {
             string returnValue = String.Empty;
 

@@ -4,6 +4,7 @@ using Billing_Win_App.Database.DB_Entities;
 using System.Diagnostics;
 using Billing_Win_App.Models;
 using iText.Kernel.Geom;
+using DefaultAddress = Billing_Win_App.Database.DB_Entities.Common.Address;
 
 namespace Billing_Win_App.Utils;
 
@@ -242,8 +243,8 @@ internal static class BillHelper
             AddressLine1 = myCompany.AddressLine1,
             AddressLine2 = myCompany.AddressLine2,
             City = myCompany.City,
-            State = myCompany.Country,
-            Country = myCompany.State,
+            State = myCompany.State,
+            Country = myCompany.Country,
             PinOrZipCode = myCompany.PinOrZipCode
         }));
         fromInfo = fromInfo.Replace("[{Phone}]", myCompany.Contact);
@@ -266,8 +267,8 @@ internal static class BillHelper
             AddressLine1 = selectedCustomer.AddressLine1,
             AddressLine2 = selectedCustomer.AddressLine2,
             City = selectedCustomer.City,
-            State = selectedCustomer.Country,
-            Country = selectedCustomer.State,
+            State = selectedCustomer.State,
+            Country = selectedCustomer.Country,
             PinOrZipCode = selectedCustomer.PinOrZipCode
         }));
         billToInfo = billToInfo.Replace("[{Phone}]", selectedCustomer.Contact);
@@ -284,8 +285,8 @@ internal static class BillHelper
             AddressLine1 = invoiceHeader.ShipToAddressLine1,
             AddressLine2 = invoiceHeader.ShipToAddressLine2,
             City = invoiceHeader.ShipToCity,
-            State = invoiceHeader.ShipToCountry,
-            Country = invoiceHeader.ShipToState,
+            State = invoiceHeader.ShipToState,
+            Country = invoiceHeader.ShipToCountry,
             PinOrZipCode = invoiceHeader.ShipToPinOrZipCode
         }));
         #endregion

@@ -13,6 +13,11 @@ class CalneDorDbContext : DbContext
     protected override void OnModelCreating(ModelBuilder modelBuilder)
     {
         base.OnModelCreating(modelBuilder);
+
+        // Indexes declared with [Index] on an entity class.
+        foreach (var entityType in modelBuilder.Model.GetEntityTypes())
+            foreach (var index in entityType.ClrType.GetCustomAttributes(typeof(IndexAttribute), true).Cast<IndexAttribute>())
+                modelBuilder.Entity(entityType.ClrType).HasIndex(index.PropertyNames).IsUnique(index.IsUnique);
     }
 
     public DbSet<AppLogin> AppLogin { get; set; }

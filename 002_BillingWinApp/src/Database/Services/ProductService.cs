@@ -28,7 +28,9 @@ namespace Billing_Win_App.Database.Services
             else
             {
                 searchString = searchString.Trim().ToLower();
-                products = [.. _dbContext.Products
+                // EF Core 3.1 cannot translate decimal.ToString() for SQLite, so the filter runs
+                // on the loaded rows.
+                products = [.. _dbContext.Products.AsNoTracking().AsEnumerable()
                                                 .Where(p => p.IsActive
                                                         && (p.Code.Trim().ToLower().Contains(searchString)
                                                             || p.Name.Trim().ToLower().Contains(searchString)
@@ -37,7 +39,6 @@ namespace Billing_Win_App.Database.Services
                                                             || (p.Manufacturer ?? string.Empty).Trim().ToLower().Contains(searchString)
                                                             || (p.Description ?? string.Empty).Trim().ToLower().Contains(searchString)
                                                             ))
-                                                .AsNoTracking()
                                                 .OrderByDescending(x => x.EnteredOn)];
             }
 
