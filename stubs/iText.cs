@@ -96,6 +96,8 @@ namespace iText.Html2pdf
 
     public static class HtmlConverter
     {
+        private const string UnicodeFontPath = "/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf";
+
         /// <summary>
         /// Writes the HTML's content into the document's pages and closes the document. The head
         /// and style blocks are not content, so they are left out.
@@ -112,6 +114,16 @@ namespace iText.Html2pdf
             document.Open();
             using (var worker = new HtmlWorker(document))
             {
+                // The standard PDF fonts lack the rupee sign, so a system font that has it is
+                // used where the machine has one.
+                var style = new StyleSheet();
+                if (File.Exists(UnicodeFontPath))
+                {
+                    iTextSharp.text.FontFactory.Register(UnicodeFontPath, "unicode");
+                    style.LoadTagStyle("body", "face", "unicode");
+                    style.LoadTagStyle("body", "encoding", iTextSharp.text.pdf.BaseFont.IDENTITY_H);
+                }
+                worker.Style = style;
                 var interfaceProps = new NullValueDictionary<string, object>();
                 if (converterProperties.BaseUri != null) interfaceProps["img_baseurl"] = converterProperties.BaseUri;
                 worker.InterfaceProps = interfaceProps;

@@ -91,13 +91,9 @@ namespace Billing_Win_App.UI_Forms
             GlobalSD.Customers = _customerService.GetAll("");
             GlobalSD.Products = _productService.GetAll("");
             cmbCustomer.DisplayMember = nameof(Customer.Name);
-            cmbCustomer.ValueMember = nameof(Customer.Id);
-            cmbCustomer.DataSource = GlobalSD.Customers.ToList();
-            cmbCustomer.SelectedIndex = -1;
+            cmbCustomer.Items.AddRange(GlobalSD.Customers.ToArray());
             cmbProduct.DisplayMember = nameof(Product.Name);
-            cmbProduct.ValueMember = nameof(Product.Id);
-            cmbProduct.DataSource = GlobalSD.Products.ToList();
-            cmbProduct.SelectedIndex = -1;
+            cmbProduct.Items.AddRange(GlobalSD.Products.ToArray());
 
             if (invoiceId != null)
             {
@@ -114,7 +110,7 @@ namespace Billing_Win_App.UI_Forms
             // A saved bill keeps the tax percentages and prices it was made with.
             cgstPercentage = invoice.CGSTPercentage;
             sgstPercentage = invoice.SGSTPercentage;
-            cmbCustomer.SelectedValue = invoice.CustomerId;
+            cmbCustomer.SelectedItem = GlobalSD.Customers?.FirstOrDefault(c => c.Id == invoice.CustomerId);
             dtpInvoiceDate.Value = invoice.InvoiceDate;
             txtShipToName.Text = invoice.ShipToName ?? string.Empty;
             txtShipToAddLine1.Text = invoice.ShipToAddressLine1 ?? string.Empty;
@@ -290,7 +286,7 @@ namespace Billing_Win_App.UI_Forms
 
             var totals = CalculateTotals();
             var invoice = invoiceToEdit ?? new InvoiceHeader { InvoiceNum = string.Empty };
-            invoice.CustomerId = (int)cmbCustomer.SelectedValue;
+            invoice.CustomerId = ((Customer)cmbCustomer.SelectedItem).Id;
             invoice.InvoiceDate = dtpInvoiceDate.Value;
             invoice.ShipToName = txtShipToName.Text.Trim();
             invoice.ShipToAddressLine1 = txtShipToAddLine1.Text.Trim();
@@ -529,11 +525,8 @@ namespace Billing_Win_App.UI_Forms
             gridLineItems.Columns.Add("Price", "Price");
             gridLineItems.Columns.Add("Quantity", "Qty");
             gridLineItems.Columns.Add("Total", "Total");
-            gridLineItems.Columns[0].Width = 90;
-            gridLineItems.Columns[1].Width = 210;
-            gridLineItems.Columns[2].Width = 105;
-            gridLineItems.Columns[3].Width = 60;
-            gridLineItems.Columns[4].Width = 110;
+            gridLineItems.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            gridLineItems.Columns[1].FillWeight = 250;
             gridLineItems.DefaultCellStyle.Font = new Font("Segoe UI", 10F);
             gridLineItems.EditMode = DataGridViewEditMode.EditProgrammatically;
             gridLineItems.Location = new Point(610, 92);

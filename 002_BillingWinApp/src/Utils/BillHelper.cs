@@ -372,7 +372,14 @@ internal static class BillHelper
                 UseShellExecute = true,
             }
         };
-        stat.Start();
+        try
+        {
+            stat.Start();
+        }
+        catch (System.ComponentModel.Win32Exception)
+        {
+            // No viewer could be started for the PDF; the download itself is complete.
+        }
         #endregion
 
         // Start returns without waiting for the viewer. Only the HTML temp folder is removed here;
