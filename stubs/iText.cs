@@ -123,6 +123,10 @@ namespace iText.Html2pdf
                     style.LoadTagStyle("body", "face", "unicode");
                     style.LoadTagStyle("body", "encoding", iTextSharp.text.pdf.BaseFont.IDENTITY_H);
                 }
+                // The worker would take the headings' HTML sizes as points, so they get sizes here.
+                string[] headingSizes = ["24pt", "18pt", "14pt", "12pt", "10pt", "8pt"];
+                for (int level = 1; level <= headingSizes.Length; level++)
+                    style.LoadTagStyle("h" + level, "size", headingSizes[level - 1]);
                 worker.Style = style;
                 var interfaceProps = new NullValueDictionary<string, object>();
                 if (converterProperties.BaseUri != null) interfaceProps["img_baseurl"] = converterProperties.BaseUri;
