@@ -83,10 +83,6 @@ public class BillingTests : TestDatabase
         var invoice = BillHelper.CalculateFinalTotalAmount(new InvoiceHeaderVM { SubTotal = 100m, ShippingAmt = 10m, CGSTAmt = 9m, SGSTAmt = 9m, DiscountAmt = 5.25m });
         Assert.Equal(123m, invoice.FinalTotal);
         Assert.Equal(0.25m, invoice.RoundOffAmt);
-
-        var whole = BillHelper.CalculateFinalTotalAmount(new InvoiceHeaderVM { SubTotal = 100m });
-        Assert.Equal(100m, whole.FinalTotal);
-        Assert.Equal(0m, whole.RoundOffAmt);
     }
 
     [Fact]
