@@ -50,7 +50,14 @@ namespace iText.Kernel.Pdf
 
         public void SetCloseStream(bool closeStream) => CloseStream = closeStream;
 
-        public void Close() => Stream.Dispose();
+        /// <summary>
+        /// Flushes the file stream; it is closed only when SetCloseStream left it to the writer.
+        /// </summary>
+        public void Close()
+        {
+            if (CloseStream) Stream.Dispose();
+            else Stream.Flush();
+        }
 
         public void Dispose() => Close();
     }

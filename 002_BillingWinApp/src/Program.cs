@@ -20,8 +20,8 @@ internal static class Program
 
     public static void Bootstrapper()
     {
-        // Migration and seeding run only when the database cannot be connected to, so a database
-        // that already opens is neither migrated nor seeded again.
+        // Pending migrations are applied on every start. Seeding runs only when the database
+        // cannot be connected to, so a database that already opens is not seeded again.
         try
         {
             var dbContext = new CalneDorDbContext();
@@ -30,6 +30,7 @@ internal static class Program
                 dbContext.Database.Migrate();
                 DBDataSeeder.Seed(dbContext);
             }
+            else dbContext.Database.Migrate();
         }
         catch(Exception ex)
         {

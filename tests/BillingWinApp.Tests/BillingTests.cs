@@ -1,7 +1,10 @@
+using System.ComponentModel;
 using System.Diagnostics;
+using System.Reflection;
 using Billing_Win_App.Database.DB_Entities;
 using Billing_Win_App.Database.Services;
 using Billing_Win_App.Models;
+using Billing_Win_App.UI_Forms;
 using Billing_Win_App.Utils;
 using Xunit;
 
@@ -78,6 +81,41 @@ public class BillingTests : TestDatabase
     }
 
     [Fact]
+    public void InvoiceList_EditsAndDeletesTheRowPickedAfterSorting()
+    {
+        int firstId = new InvoiceService().Add(NewInvoice("00001")).Id;
+        new InvoiceService().Add(NewInvoice("00002"));
+        using var dashboard = new Dashboard();
+        dashboard.Show();
+        // Opens the list, sorts it by invoice number so 00001 comes first, and presses the key on it.
+        void PressKeyOnFirstSortedRow(Keys key)
+        {
+            var invoiceList = new FrmInvoiceList { MdiParent = dashboard };
+            invoiceList.Show();
+            var grid = (DataGridView)invoiceList.Controls.Find("gridInvoiceList", true).Single();
+            grid.Sort(grid.Columns["InvoiceNum"], ListSortDirection.Ascending);
+            grid.CurrentCell = grid.Rows[0].Cells["InvoiceNum"];
+            typeof(FrmInvoiceList).GetMethod("GridInvoiceList_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)!
+                .Invoke(invoiceList, [grid, new KeyEventArgs(key)]);
+        }
+
+        PressKeyOnFirstSortedRow(Keys.Enter);
+        using var billForm = Application.OpenForms.OfType<FrmGenerateBill>().Single();
+        Assert.Equal(firstId, typeof(FrmGenerateBill).GetField("invoiceId", BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(billForm));
+
+        // The confirmation and the success message are answered with Yes as they open.
+        using var answer = new System.Windows.Forms.Timer { Interval = 200 };
+        answer.Tick += (_, _) =>
+        {
+            foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                box.DialogResult = DialogResult.Yes;
+        };
+        answer.Start();
+        PressKeyOnFirstSortedRow(Keys.Delete);
+        Assert.Equal("00002", new InvoiceService().GetAll("").Single().InvoiceNum);
+    }
+
+    [Fact]
     public void FinalTotal_IsRoundedUpWithTheRoundOffAdded()
     {
         var invoice = BillHelper.CalculateFinalTotalAmount(new InvoiceHeaderVM { SubTotal = 100m, ShippingAmt = 10m, CGSTAmt = 9m, SGSTAmt = 9m, DiscountAmt = 5.25m });
@@ -100,6 +138,8 @@ public class BillingTests : TestDatabase
         try
         {
             BillHelper.GenerateOrOpenBill(new InvoiceService().GetAll(invoiceNum).Single(), company, [stapler, pen], [customer]);
+            // Downloading the same invoice again writes the same file.
+            BillHelper.GenerateOrOpenBill(new InvoiceService().GetAll(invoiceNum).Single(), company, [stapler, pen], [customer]);
 
             var pdfToText = Process.Start(new ProcessStartInfo("pdftotext", $"-layout \"{pdfPath}\" -") { UseShellExecute = false, RedirectStandardOutput = true })!;
             string text = pdfToText.StandardOutput.ReadToEnd();
@@ -112,6 +152,8 @@ public class BillingTests : TestDatabase
             Assert.Contains("Stapler (P003)", text);
             Assert.Contains("Blue Pen (P001)", text);
             Assert.Contains("₹ 466.00", text);
+            // 465.08 is rounded up to 466, whatever round-off the header held.
+            Assert.Contains("₹ 0.92", text);
             Assert.DoesNotContain("font-size", text);
             Assert.False(Directory.Exists(Path.Combine(GlobalSD.DbFolderPath, "Temp", "Invoices")));
         }

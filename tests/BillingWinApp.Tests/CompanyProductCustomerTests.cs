@@ -1,8 +1,10 @@
 using Billing_Win_App.Database.DataContext;
 using Billing_Win_App.Database.DB_Entities;
 using Billing_Win_App.Database.Services;
+using Billing_Win_App.UI_Forms;
 using Billing_Win_App.Utils;
 using Microsoft.EntityFrameworkCore;
+using System.Reflection;
 using Xunit;
 
 namespace BillingWinApp.Tests;
@@ -30,6 +32,26 @@ public class CompanyProductCustomerTests : TestDatabase
         Assert.Equal("Acme Traders Pvt", stored.Name);
         Assert.Null(stored.State);
         Assert.Equal(2, stored.CurrentInvoiceNum);
+    }
+
+    [Fact]
+    public void MyCompany_FormRefusesAPastedGstPercentageThatIsNoNumber()
+    {
+        using var form = new FrmMyCompany();
+        form.Show();
+        void Enter(string box, string text) => form.Controls.Find(box, true).Single().Text = text;
+        Enter("txtGST", "22AAAAA0000A1Z5");
+        Enter("txtCompanyName", "Acme Traders");
+        Enter("txtOwnerName", "Ravi Kumar");
+        Enter("txtContact", "9876543210");
+        // Pasting sets the text without the key handlers that allow digits only.
+        Enter("txtCGSTPerValue", "nine");
+
+        typeof(FrmMyCompany).GetMethod("BtnSubmit_Click", BindingFlags.NonPublic | BindingFlags.Instance)!
+            .Invoke(form, [form, EventArgs.Empty]);
+
+        Assert.Equal("Invalid CGST value (i.e. 9)", form.Controls.Find("lblFormError", true).Single().Text);
+        Assert.Null(new MyCompanyService().Get());
     }
 
     [Fact]

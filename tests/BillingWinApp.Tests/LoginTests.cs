@@ -4,6 +4,7 @@ using Billing_Win_App.Database.DB_Entities;
 using Billing_Win_App.Database.Services;
 using Billing_Win_App.Models;
 using Billing_Win_App.Utils;
+using Microsoft.EntityFrameworkCore;
 using Xunit;
 
 namespace BillingWinApp.Tests;
@@ -33,6 +34,21 @@ public class LoginTests : TestDatabase
         Assert.Equal("admin", context.AppLogin.Single().Username);
         Assert.Equal(0, context.AppLogs.Count() + context.ErrorLogs.Count() + context.Customers.Count() + context.Products.Count()
             + context.MyCompany.Count() + context.InvoiceHeaders.Count() + context.InvoiceDetails.Count());
+    }
+
+    [Fact]
+    public void StartUp_AppliesPendingMigrationsToAnExistingDatabase()
+    {
+        // An existing database file that has none of the migrations yet.
+        string dbFile = Path.Combine(GlobalSD.DbFolderPath, GlobalSD.DbFileName);
+        File.Delete(dbFile);
+        File.Create(dbFile).Dispose();
+
+        Billing_Win_App.Program.Bootstrapper();
+
+        using var context = new CalneDorDbContext();
+        Assert.Empty(context.Database.GetPendingMigrations());
+        Assert.Equal(0, context.Products.Count());
     }
 
     [Fact]

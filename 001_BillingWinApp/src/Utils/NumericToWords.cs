@@ -19,7 +19,7 @@ namespace Billing_Win_App.Utils
                 }
                 else
                 {
-                    return Convert(amount_int) + " Point " + Convert(amount_dec) + " Only";
+                    return Convert(amount_int) + " Point " + (amount_dec < 10 ? "Zero " : "") + Convert(amount_dec) + " Only";
                 }
             }
             catch (Exception)

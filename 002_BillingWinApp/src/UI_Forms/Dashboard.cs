@@ -180,8 +180,9 @@ namespace Billing_Win_App.UI_Forms
         private void BtnDashboard_Click(object sender, EventArgs e)
         {
             // The new Dashboard is never shown. Only its Width is read, to size the window back to
-            // the home layout.
-            OpenChildForm("Dashboard", new Dashboard(), true);
+            // the home layout, and it is disposed afterwards with its tray icon and timer.
+            using var homeLayout = new Dashboard();
+            OpenChildForm("Dashboard", homeLayout, true);
         }
 
         private void Dashboard_FormClosing(object sender, FormClosingEventArgs e)

@@ -158,11 +158,10 @@ public class FrmInvoiceList : Form
 
     private void OpenInvoiceEditForm(int selectedInvoiceIndex)
     {
-        // allInvoices is indexed by grid row index. This holds because rows are added in list
-        // order and the list is rebuilt on every fetch, so anything that reorders or filters grid
-        // rows breaks the mapping. GlobalSD.InvoiceId is set before FrmGenerateBill is
+        // The id is read from the row's hidden InvoiceId cell, so it stays right after the user
+        // sorts the grid by a column. GlobalSD.InvoiceId is set before FrmGenerateBill is
         // constructed.
-        GlobalSD.InvoiceId = allInvoices[selectedInvoiceIndex].InvoiceId;
+        GlobalSD.InvoiceId = (int)gridInvoiceList.Rows[selectedInvoiceIndex].Cells["InvoiceId"].Value;
         FormHelper.OpenChildForm(ParentForm, new FrmGenerateBill(), "Generate Bill", true);
     }
 
@@ -218,8 +217,8 @@ public class FrmInvoiceList : Form
                 "Confirm Delete");
             if (result == DialogResult.Yes)
             {
-                // This uses the same row-to-list index mapping as opening for edit.
-                var isDelete = _invoiceService.Delete(allInvoices[gridInvoiceList.CurrentRow!.Index].InvoiceId);
+                // Like opening for edit, this reads the id from the row's hidden InvoiceId cell.
+                var isDelete = _invoiceService.Delete((int)gridInvoiceList.CurrentRow!.Cells["InvoiceId"].Value);
                 if (!isDelete)
                 {
                     FormHelper.ShowMsgFailedBox("Something went wrong, contact Administrator.", "Internal Error Occurred");

@@ -105,9 +105,13 @@ namespace Billing_Win_App.UI_Forms
             // CGST and SGST percentage validation
             if (string.IsNullOrWhiteSpace(txtCGSTPerValue.Text))
                 errorMsg += StringHelper.AddCommaBefore(errorMsg, "CGST value is required");
+            else if (!Int32.TryParse(txtCGSTPerValue.Text, out _))
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, "Invalid CGST value (i.e. 9)");
 
             if (string.IsNullOrWhiteSpace(txtSGSTPerValue.Text))
                 errorMsg += StringHelper.AddCommaBefore(errorMsg, "SGST value is required");
+            else if (!Int32.TryParse(txtSGSTPerValue.Text, out _))
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, "Invalid SGST value (i.e. 9)");
 
             // ZipOrPinCode validation
             if (!string.IsNullOrWhiteSpace(txtPinCode.Text) && !ValidatorUtil.ValidateZipOrPinCode(txtPinCode.Text.Trim()))
@@ -134,7 +138,7 @@ namespace Billing_Win_App.UI_Forms
             myCompanyDetail.Contact = txtContact.Text ?? string.Empty;
             myCompanyDetail.Email = txtEmail.Text ?? string.Empty;
             myCompanyDetail.Website = txtWebsite.Text ?? string.Empty;
-            // Validation only checks that these fields are not blank. The digits-only and
+            // Validation has checked that both values parse as whole numbers. The digits-only and
             // at-most-28 rules come from the KeyPress and KeyUp handlers on the two boxes.
             myCompanyDetail.CGSTValue = Int32.Parse(txtCGSTPerValue.Text);
             myCompanyDetail.SGSTValue = Int32.Parse(txtSGSTPerValue.Text);

@@ -25,9 +25,9 @@ namespace Billing_Win_App.UI_Forms
 
         private void FrmProduct_Load(object sender, EventArgs e)
         {
-            // A product is loaded only when GlobalSD.ProductId has a value; otherwise the form
+            // A product is loaded only when GlobalSD.ProductId is a positive id; otherwise the form
             // keeps the blank product from the constructor and works as an add form.
-            if (GlobalSD.ProductId is not null || GlobalSD.ProductId > 0)
+            if (GlobalSD.ProductId is not null && GlobalSD.ProductId > 0)
             {
                 // If the lookup returns null, a blank product is used so the fields fill with
                 // empty text.
@@ -65,7 +65,10 @@ namespace Billing_Win_App.UI_Forms
             var isPriceValid = decimal.TryParse(txtProductPrice.Text, out decimal price);
 
             if (!isPriceValid)
+            {
                 lblFormError.Text = "Invalid price (i.e. 10.55)";
+                return;
+            }
 
             // Save and Reset stay disabled while the add or update runs; both are re-enabled at
             // the end on success and on failure.

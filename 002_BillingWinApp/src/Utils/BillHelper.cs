@@ -329,15 +329,14 @@ internal static class BillHelper
         htmlText = htmlText.Replace("[{CGSTAmount}]", invoiceHeader.CGSTAmount.ToPrice());
         htmlText = htmlText.Replace("[{SGSTAmount}]", invoiceHeader.SGSTAmount.ToPrice());
         htmlText = htmlText.Replace("[{DiscountAmount}]", invoiceHeader.DiscountAmount.ToPrice());
-        // The round-off printed here is the value the header held before CalculateFinalTotalAmount
-        // recomputes RoundOffAmount and FinalTotal below.
-        htmlText = htmlText.Replace("[{RoundOffValue}]", invoiceHeader.RoundOffAmount.ToPrice());
         // A percentage of 9 becomes " (9%)", so the label reads "CGST (9%):".
         htmlText = htmlText.Replace("[{CGSTValue}]", $" ({invoiceHeader.CGSTPercentage}%)");
         htmlText = htmlText.Replace("[{SGSTValue}]", $" ({invoiceHeader.SGSTPercentage}%)");
         // The final total is recomputed from the details rather than read from the stored value.
         // This also overwrites RoundOffAmount and FinalTotal on the header object passed in.
         invoiceHeader = CalculateFinalTotalAmount(invoiceHeader);
+        // The round-off printed is the one just recomputed, so it matches the final total.
+        htmlText = htmlText.Replace("[{RoundOffValue}]", invoiceHeader.RoundOffAmount.ToPrice());
         htmlText = htmlText.Replace("[{FinalTotal}]", invoiceHeader.FinalTotal.ToPrice());
         #endregion
 
@@ -394,9 +393,9 @@ internal static class BillHelper
     {
         using (PdfWriter writer = new PdfWriter(pdfFilePath, new WriterProperties().SetPdfVersion(PdfVersion.PDF_2_0)))
         {
-            // With this setting, closing the document leaves the file stream open. It is then
-            // closed by writer.Close and again by the using block.
-            writer.SetCloseStream(false);
+            // With this setting, closing the document also closes the writer's file stream, so
+            // the PDF is not left locked. writer.Close and the using block then do nothing more.
+            writer.SetCloseStream(true);
             PdfDocument pdfDocument = new PdfDocument(writer);
             // The default page size must be set before conversion, otherwise the pages are not A3.
             pdfDocument.SetDefaultPageSize(PageSize.A3);
