@@ -4,7 +4,7 @@ using Billing_Win_App.Database.DB_Entities;
 using System.Diagnostics;
 using Billing_Win_App.Models;
 using iText.Kernel.Geom;
-using DefaultAddress = Billing_Win_App.Database.DB_Entities.Common.Address;
+using Billing_Win_App.Database.DB_Entities.Common;
 
 namespace Billing_Win_App.Utils;
 
@@ -238,7 +238,7 @@ internal static class BillHelper
             "<a href='[{Website}]' target='_blank'>[{Website}]</a>")
                                     .Replace("[{FullName}]", myCompany.Name);
         fromInfo = fromInfo.Replace("[{GSTNum}]", myCompany.GSTOrTIN);
-        fromInfo = fromInfo.Replace("[{FullAddress}]", StringHelper.FormatFullAddress(new DefaultAddress
+        fromInfo = fromInfo.Replace("[{FullAddress}]", StringHelper.FormatFullAddress(new Address
         {
             AddressLine1 = myCompany.AddressLine1,
             AddressLine2 = myCompany.AddressLine2,
@@ -262,7 +262,7 @@ internal static class BillHelper
             "<ins>Phone</ins> : <a href='tel:[{Phone}]'>[{Phone}]</a><br>")
                                     .Replace("[{FullName}]", selectedCustomer.Name);
         billToInfo = billToInfo.Replace("[{GSTNum}]", selectedCustomer.GSTOrTIN);
-        billToInfo = billToInfo.Replace("[{FullAddress}]", StringHelper.FormatFullAddress(new DefaultAddress
+        billToInfo = billToInfo.Replace("[{FullAddress}]", StringHelper.FormatFullAddress(new Address
         {
             AddressLine1 = selectedCustomer.AddressLine1,
             AddressLine2 = selectedCustomer.AddressLine2,
@@ -280,7 +280,7 @@ internal static class BillHelper
         string shipToInfo = ("<ins>Name</ins> : <strong>[{FullName}]</strong><br>" +
             "<ins>Address</ins> : <i>[{FullAddress}]</i><br>")
                                     .Replace("[{FullName}]", invoiceHeader.ShipToName);
-        shipToInfo = shipToInfo.Replace("[{FullAddress}]", StringHelper.FormatFullAddress(new DefaultAddress
+        shipToInfo = shipToInfo.Replace("[{FullAddress}]", StringHelper.FormatFullAddress(new Address
         {
             AddressLine1 = invoiceHeader.ShipToAddressLine1,
             AddressLine2 = invoiceHeader.ShipToAddressLine2,

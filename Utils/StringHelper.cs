@@ -1,4 +1,4 @@
-using DefaultAddress = Billing_Win_App.Database.DB_Entities.Common.Address;
+using Billing_Win_App.Database.DB_Entities.Common;
 using System;
 
 namespace Billing_Win_App.Utils
@@ -15,7 +15,7 @@ namespace Billing_Win_App.Utils
             return "₹ " + priceValue.ToString("0.00");
         }
 
-        internal static string FormatFullAddress(DefaultAddress? address)
+        internal static string FormatFullAddress(Address? address)
         {
             string returnValue = String.Empty;
 
