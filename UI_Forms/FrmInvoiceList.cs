@@ -75,7 +75,7 @@ public class FrmInvoiceList : Form
             var invoice = new InvoiceHeaderVM
             {
                 InvoiceId = c.Id,
-                Customer = c.Customer != null ? $"{c.Customer?.Name} ({c.Customer?.GSTOrTIN})" : "-",
+                Customer = c.Customer != null ? $"{c.Customer.Name} ({c.Customer.GSTOrTIN})" : "-",
                 CustomerId = c.CustomerId,
                 InvoiceNum = c.InvoiceNum,
                 InvoiceDate = CustomDateTime.FormatDateToString(c.InvoiceDate),
@@ -240,8 +240,7 @@ public class FrmInvoiceList : Form
         {
             // Cell 0 is the hidden InvoiceId column, and column 1 is the Download link column.
             var invoiceId = gridInvoiceList.Rows[e.RowIndex].Cells[0].Value;
-            int intInvoiceId;
-            if (invoiceId != null && int.TryParse(invoiceId.ToString(), out intInvoiceId) &&
+            if (invoiceId != null && int.TryParse(invoiceId.ToString(), out int intInvoiceId) &&
                 intInvoiceId > 0)
             {
                 // First throws if the id is not found. Grid rows and allInvoicesFromDb come from

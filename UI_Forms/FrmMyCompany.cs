@@ -56,8 +56,8 @@ namespace Billing_Win_App.UI_Forms
                 // percentage boxes. myCompanyDetail keeps the values it was loaded with.
                 foreach (Control ctr in this.Controls)
                 {
-                    if (ctr is not TextBox) continue;
-                    (ctr as TextBox).Text = string.Empty;
+                    if (ctr is not TextBox textBox) continue;
+                    textBox.Text = string.Empty;
                 }
 
                 lblFormError.Text = string.Empty;
@@ -183,7 +183,7 @@ namespace Billing_Win_App.UI_Forms
         private void CheckValid_GSTPercentageValue(object sender, KeyPressEventArgs e)
         {
             // Only digits and backspace allowed
-            if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != (char)8)
+            if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }

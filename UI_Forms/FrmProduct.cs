@@ -149,9 +149,8 @@ namespace Billing_Win_App.UI_Forms
             // loaded Id stays set.
             foreach (var control in Controls)
             {
-                if (control is not TextBox) continue;
+                if (control is not TextBox txtbox) continue;
 
-                var txtbox = (TextBox)control;
                 txtbox.Text = string.Empty;
             }
 

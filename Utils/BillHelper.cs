@@ -429,8 +429,7 @@ internal static class BillHelper
     /// </summary>
     public static InvoiceHeaderVM CalculateFinalTotalAmount(InvoiceHeaderVM invoiceHeader)
     {
-        decimal subTotal = invoiceHeader.SubTotal;
-        decimal finalAmtWithoutRoundOff = subTotal + invoiceHeader.ShippingAmt + invoiceHeader.CGSTAmt + invoiceHeader.SGSTAmt - invoiceHeader.DiscountAmt;
+        decimal finalAmtWithoutRoundOff = invoiceHeader.SubTotal + invoiceHeader.ShippingAmt + invoiceHeader.CGSTAmt + invoiceHeader.SGSTAmt - invoiceHeader.DiscountAmt;
         // Math.Ceiling rounds toward positive infinity, so a total of −4.60 becomes −4 with a
         // round-off of 0.60.
         decimal finalAmtWithRoundOff = Math.Ceiling(finalAmtWithoutRoundOff);

@@ -14,7 +14,7 @@ internal static class FormHelper
     {
         // Only a Dashboard can host child forms. Any other parent only shows an error box, and
         // nothing opens.
-        if (parentForm == null || !(parentForm is Dashboard))
+        if (parentForm is not Dashboard dashboard)
         {
             FormHelper.ShowMsgFailedBox("Something went wrong, contact Administrator.", "Internal Error Occurred");
             return;
@@ -26,7 +26,7 @@ internal static class FormHelper
             GlobalSD.ProductId = null;
             GlobalSD.CustomerId = null;
         }
-        ((Dashboard)parentForm).OpenChildForm(formTitle, childForm, false, resetTitleLocation, setTitleToDefaultLocation);
+        dashboard.OpenChildForm(formTitle, childForm, false, resetTitleLocation, setTitleToDefaultLocation);
     }
 
     public static DialogResult ShowMsgConfirmBox(string confirmMessage, string headerText)

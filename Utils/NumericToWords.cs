@@ -12,7 +12,7 @@ namespace Billing_Win_App.Utils
             try
             {
                 Int64 amount_int = (Int64)amount;
-                Int64 amount_dec = (Int64)Math.Round((amount - (double)(amount_int)) * 100);
+                Int64 amount_dec = (Int64)Math.Round((amount - amount_int) * 100);
                 if (amount_dec == 0)
                 {
                     return Convert(amount_int) + " Only";

@@ -18,7 +18,6 @@ public static class SystemUtil
         {
             if (macAddress == string.Empty)
             {
-                IPInterfaceProperties properties = adapter.GetIPProperties();
                 macAddress = adapter.GetPhysicalAddress().ToString();
             }
         }
