@@ -52,37 +52,37 @@ namespace Billing_Win_App.UI_Forms
 
         private void BtnGenerateBill_Click(object sender, EventArgs e)
         {
-            OpenChildForm("Generate Bill", new FrmGenerateBill());
+            OpenChildForm(SD.textGenerateBill, new FrmGenerateBill());
         }
 
         private void BtnProduct_Click(object sender, EventArgs e)
         {
-            OpenChildForm("Product List", new FrmProductList());
+            OpenChildForm(SD.textProductList, new FrmProductList());
         }
 
         private void BtnCustomer_Click(object sender, EventArgs e)
         {
-            OpenChildForm("Customer List", new FrmCustomerList());
+            OpenChildForm(SD.textCustomerList, new FrmCustomerList());
         }
 
         private void BtnOrders_Click(object sender, EventArgs e)
         {
-            OpenChildForm("Invoice List", new FrmInvoiceList());
+            OpenChildForm(SD.textInvoiceList, new FrmInvoiceList());
         }
 
         private void BtnNewProduct_Click(object sender, EventArgs e)
         {
-            OpenChildForm("New Product", new FrmProduct(), false, false);
+            OpenChildForm(SD.textNewProduct, new FrmProduct(), false, false);
         }
 
         private void LinkNewCustomer_Click(object sender, EventArgs e)
         {
-            OpenChildForm("New Customer", new FrmCustomer(), false, false);
+            OpenChildForm(SD.textNewCustomer, new FrmCustomer(), false, false);
         }
 
         private void BtnMyCompany_Click(object sender, EventArgs e)
         {
-            OpenChildForm("My Company Details", new FrmMyCompany());
+            OpenChildForm(SD.textMyCompanyDetails, new FrmMyCompany());
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace Billing_Win_App.UI_Forms
             btnDashboard.Visible = !isParentFormOnly;
 
             // Reset IDs if it's a "New" form
-            if (windowTitle.Contains("New"))
+            if (windowTitle.Contains(SD.textNew))
             {
                 // Any title containing "New" (case-sensitive) clears the shared product and
                 // customer ids, so the blank form does not load an earlier selection.
@@ -182,7 +182,7 @@ namespace Billing_Win_App.UI_Forms
             // The new Dashboard is never shown. Only its Width is read, to size the window back to
             // the home layout, and it is disposed afterwards with its tray icon and timer.
             using var homeLayout = new Dashboard();
-            OpenChildForm("Dashboard", homeLayout, true);
+            OpenChildForm(SD.textDashboard, homeLayout, true);
         }
 
         private void Dashboard_FormClosing(object sender, FormClosingEventArgs e)
@@ -210,7 +210,7 @@ namespace Billing_Win_App.UI_Forms
         }
         private void BtnChangePassword_Click(object sender, EventArgs e)
         {
-            OpenChildForm("Change Password", new FrmChangePassword(), false, false);
+            OpenChildForm(SD.textChangePassword, new FrmChangePassword(), false, false);
         }
 
         protected override void Dispose(bool disposing)

@@ -76,7 +76,7 @@ namespace Billing_Win_App.UI_Forms
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            var dr = FormHelper.ShowMsgConfirmBox("Are you sure you want to reset everything in this form?", "Discard Changes");
+            var dr = FormHelper.ShowMsgConfirmBox(SD.textConfirmReset, SD.textDiscardChanges);
 
             if (dr == DialogResult.Yes)
                 ResetForm();
@@ -84,7 +84,7 @@ namespace Billing_Win_App.UI_Forms
 
         private void LinkBackToCustomerList_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            FormHelper.OpenChildForm(ParentForm, new FrmCustomerList(), "Customer List", true, false);
+            FormHelper.OpenChildForm(ParentForm, new FrmCustomerList(), SD.textCustomerList, true, false);
         }
 
         private void ResetForm()
@@ -114,21 +114,21 @@ namespace Billing_Win_App.UI_Forms
             var errMsg = string.Empty;
 
             if (string.IsNullOrWhiteSpace(txtGSTorUIN.Text))
-                errMsg += StringHelper.AddCommaBefore(errMsg, "GSTIN/UIN is required");
+                errMsg += StringHelper.AddCommaBefore(errMsg, SD.errorGSTorUINRequired);
             else if (!ValidatorUtil.ValidateGST(txtGSTorUIN.Text.Trim()))
-                errMsg += StringHelper.AddCommaBefore(errMsg, "Invalid GSTIN/UIN (i.e. 22AAAAA0000A1Z5)");
+                errMsg += StringHelper.AddCommaBefore(errMsg, SD.errorInvalidGST);
 
             if (string.IsNullOrWhiteSpace(txtCustomerOrCompany.Text))
-                errMsg += StringHelper.AddCommaBefore(errMsg, "Customer name is required");
+                errMsg += StringHelper.AddCommaBefore(errMsg, SD.errorCustomerNameRequired);
 
             if (string.IsNullOrWhiteSpace(txtContact.Text))
-                errMsg += StringHelper.AddCommaBefore(errMsg, "Contact Number is required");
+                errMsg += StringHelper.AddCommaBefore(errMsg, SD.errorContactNumberRequired);
             else if (!ValidatorUtil.ValidateContactNumber(txtContact.Text.Trim()))
-                errMsg += StringHelper.AddCommaBefore(errMsg, "Invalid contact number (i.e. +919876543210)");
+                errMsg += StringHelper.AddCommaBefore(errMsg, SD.errorInvalidContactNumber);
 
             // Zip/pin is optional, so its format is checked only when something was entered.
             if (!string.IsNullOrWhiteSpace(txtAddZipOrPin.Text) && !ValidatorUtil.ValidateZipOrPinCode(txtAddZipOrPin.Text.Trim()))
-                errMsg += StringHelper.AddCommaBefore(errMsg, "Invalid zip/pin code (i.e. 102030)");
+                errMsg += StringHelper.AddCommaBefore(errMsg, SD.errorInvalidZipOrPinCode);
 
             if (!string.IsNullOrWhiteSpace(errMsg))
                 lblFormError.Text = errMsg;
@@ -162,17 +162,17 @@ namespace Billing_Win_App.UI_Forms
             OperationResult<Customer> result = customerDetail.Id == 0 ? _customerService.Add(customerDetail) : _customerService.Update(customerDetail);
             if (result != null && result.Success)
             {
-                FormHelper.ShowMsgSuccessBox("Customer saved successfully", "Success");
+                FormHelper.ShowMsgSuccessBox(SD.successCustomerSaved, SD.textSuccess);
 
                 // A new customer leaves the form cleared for the next entry, while an edited one
                 // returns to the list.
                 if (customerDetail.Id == 0)
                     ResetForm();
                 else
-                    FormHelper.OpenChildForm(ParentForm, new FrmCustomerList(), "Customer List", true, false);
+                    FormHelper.OpenChildForm(ParentForm, new FrmCustomerList(), SD.textCustomerList, true, false);
             }
             else
-                FormHelper.ShowMsgFailedBox(result?.Message ?? "Something went wrong, contact Administrator.", "Failed");
+                FormHelper.ShowMsgFailedBox(result?.Message ?? SD.errorSomethingWentWrong, SD.textFailed);
 
             btnSaveCustomer.Enabled = true;
             btnReset.Enabled = true;

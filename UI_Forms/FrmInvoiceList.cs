@@ -162,12 +162,12 @@ public class FrmInvoiceList : Form
         // sorts the grid by a column. GlobalSD.InvoiceId is set before FrmGenerateBill is
         // constructed.
         GlobalSD.InvoiceId = (int)gridInvoiceList.Rows[selectedInvoiceIndex].Cells["InvoiceId"].Value;
-        FormHelper.OpenChildForm(ParentForm, new FrmGenerateBill(), "Generate Bill", true);
+        FormHelper.OpenChildForm(ParentForm, new FrmGenerateBill(), SD.textGenerateBill, true);
     }
 
     private void OpenGenerateBillForm()
     {
-        FormHelper.OpenChildForm(ParentForm, new FrmGenerateBill(), "Generate Bill", true);
+        FormHelper.OpenChildForm(ParentForm, new FrmGenerateBill(), SD.textGenerateBill, true);
     }
 
     #endregion
@@ -213,19 +213,19 @@ public class FrmInvoiceList : Form
 
         else if (e.KeyCode == Keys.Delete)
         {
-            var result = FormHelper.ShowMsgConfirmBox("Are you sure you want to delete the selected record?",
-                "Confirm Delete");
+            var result = FormHelper.ShowMsgConfirmBox(SD.textConfirmDeleteRecord,
+                SD.textConfirmDelete);
             if (result == DialogResult.Yes)
             {
                 // Like opening for edit, this reads the id from the row's hidden InvoiceId cell.
                 var isDelete = _invoiceService.Delete((int)gridInvoiceList.CurrentRow!.Cells["InvoiceId"].Value);
                 if (!isDelete)
                 {
-                    FormHelper.ShowMsgFailedBox("Something went wrong, contact Administrator.", "Internal Error Occurred");
+                    FormHelper.ShowMsgFailedBox(SD.errorSomethingWentWrong, SD.textInternalErrorOccurred);
                 }
                 else
                 {
-                    FormHelper.ShowMsgSuccessBox("Record deleted successfully", "Success");
+                    FormHelper.ShowMsgSuccessBox(SD.successRecordDeleted, SD.textSuccess);
                     // Refetching after delete keeps the grid, allInvoices and allInvoicesFromDb
                     // aligned.
                     FetchAllInvoiceList();

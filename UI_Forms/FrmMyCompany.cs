@@ -49,7 +49,7 @@ namespace Billing_Win_App.UI_Forms
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            DialogResult confirmDialogResult = FormHelper.ShowMsgConfirmBox("Are you sure you want to reset everything in this form?", "Discard Changes");
+            DialogResult confirmDialogResult = FormHelper.ShowMsgConfirmBox(SD.textConfirmReset, SD.textDiscardChanges);
             if (confirmDialogResult == DialogResult.Yes)
             {
                 // Only TextBoxes placed directly on the form are cleared, including both GST
@@ -76,46 +76,46 @@ namespace Billing_Win_App.UI_Forms
 
             // GSTIN/UIN validation
             if (string.IsNullOrWhiteSpace(txtGST.Text))
-                errorMsg += StringHelper.AddCommaBefore(errorMsg, "GSTIN/UIN is required");
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, SD.errorGSTorUINRequired);
             else if (!ValidatorUtil.ValidateGST(txtGST.Text.Trim()))
-                errorMsg += StringHelper.AddCommaBefore(errorMsg, "Invalid GSTIN/UIN (i.e. 22AAAAA0000A1Z5)");
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, SD.errorInvalidGST);
 
             // CompanyName validation
             if (string.IsNullOrWhiteSpace(txtCompanyName.Text))
-                errorMsg += StringHelper.AddCommaBefore(errorMsg, "Company Name is required");
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, SD.errorCompanyNameRequired);
 
             // OwnerName validation
             if (string.IsNullOrWhiteSpace(txtOwnerName.Text))
-                errorMsg += StringHelper.AddCommaBefore(errorMsg, "Owner Name is required");
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, SD.errorOwnerNameRequired);
 
             // Contact validation
             if (string.IsNullOrWhiteSpace(txtContact.Text))
-                errorMsg += StringHelper.AddCommaBefore(errorMsg, "Contact Number is required");
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, SD.errorContactNumberRequired);
             else if (!ValidatorUtil.ValidateContactNumber(txtContact.Text.Trim()))
-                errorMsg += StringHelper.AddCommaBefore(errorMsg, "Invalid contact number (i.e. +919876543210)");
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, SD.errorInvalidContactNumber);
 
             // Email validation
             if (!string.IsNullOrWhiteSpace(txtEmail.Text) && !ValidatorUtil.ValidateEmail(txtEmail.Text.Trim()))
-                errorMsg += StringHelper.AddCommaBefore(errorMsg, "Invalid email (i.e. email@domain.com)");
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, SD.errorInvalidEmail);
 
             // Website validation
             if (!string.IsNullOrWhiteSpace(txtWebsite.Text) && !ValidatorUtil.ValidateWebsite(txtWebsite.Text.Trim()))
-                errorMsg += StringHelper.AddCommaBefore(errorMsg, "Invalid website format (i.e. https://www.google.com)");
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, SD.errorInvalidWebsite);
 
             // CGST and SGST percentage validation
             if (string.IsNullOrWhiteSpace(txtCGSTPerValue.Text))
-                errorMsg += StringHelper.AddCommaBefore(errorMsg, "CGST value is required");
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, SD.errorCGSTRequired);
             else if (!Int32.TryParse(txtCGSTPerValue.Text, out _))
                 errorMsg += StringHelper.AddCommaBefore(errorMsg, "Invalid CGST value (i.e. 9)");
 
             if (string.IsNullOrWhiteSpace(txtSGSTPerValue.Text))
-                errorMsg += StringHelper.AddCommaBefore(errorMsg, "SGST value is required");
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, SD.errorSGSTRequired);
             else if (!Int32.TryParse(txtSGSTPerValue.Text, out _))
                 errorMsg += StringHelper.AddCommaBefore(errorMsg, "Invalid SGST value (i.e. 9)");
 
             // ZipOrPinCode validation
             if (!string.IsNullOrWhiteSpace(txtPinCode.Text) && !ValidatorUtil.ValidateZipOrPinCode(txtPinCode.Text.Trim()))
-                errorMsg += StringHelper.AddCommaBefore(errorMsg, "Invalid zip/pin code (i.e. 102030)");
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, SD.errorInvalidZipOrPinCode);
 
             if (!string.IsNullOrWhiteSpace(errorMsg)) lblFormError.Text = errorMsg;
 
@@ -152,9 +152,9 @@ namespace Billing_Win_App.UI_Forms
             var isSaved = _myCompanyService.Save(myCompanyDetail);
             // Save returning null is treated as failure, and the message is shown on the form.
             if (isSaved == null)
-                lblFormError.Text = "Something went wrong, contact Administrator.";
+                lblFormError.Text = SD.errorSomethingWentWrong;
             else
-                FormHelper.ShowMsgSuccessBox("Your company details saved successfully", "Success");
+                FormHelper.ShowMsgSuccessBox(SD.successCompanyDetailSaved, SD.textSuccess);
 
             btnSubmit.Enabled = true;
             btnReset.Enabled = true;

@@ -50,7 +50,7 @@ namespace Billing_Win_App.UI_Forms
         private void BtnReset_Click(object sender, EventArgs e)
         {
             var confirm = FormHelper.ShowMsgConfirmBox
-                ("Are you sure you want to reset everything in this form?", "Discard Changes");
+                (SD.textConfirmReset, SD.textDiscardChanges);
 
             if (confirm == DialogResult.Yes)
             {
@@ -66,7 +66,7 @@ namespace Billing_Win_App.UI_Forms
 
             if (!isPriceValid)
             {
-                lblFormError.Text = "Invalid price (i.e. 10.55)";
+                lblFormError.Text = SD.errorInvalidPrice;
                 return;
             }
 
@@ -92,7 +92,7 @@ namespace Billing_Win_App.UI_Forms
             // A null result counts as a failure, and the fallback message is shown.
             if (addOrEditRes is not null && addOrEditRes.Success)
             {
-                FormHelper.ShowMsgSuccessBox("Product saved successfully", "Success");
+                FormHelper.ShowMsgSuccessBox(SD.successProductSaved, SD.textSuccess);
 
                 if (productDetail.Id == 0)
                 {
@@ -100,12 +100,12 @@ namespace Billing_Win_App.UI_Forms
                 }
                 else
                 {
-                    FormHelper.OpenChildForm(this.ParentForm, new FrmProductList(), "Product List");
+                    FormHelper.OpenChildForm(this.ParentForm, new FrmProductList(), SD.textProductList);
                 }
             }
             else
             {
-                FormHelper.ShowMsgFailedBox(addOrEditRes?.Message ?? "Something went wrong, contact Administrator.", "Failed");
+                FormHelper.ShowMsgFailedBox(addOrEditRes?.Message ?? SD.errorSomethingWentWrong, SD.textFailed);
             }
 
             btnSaveProduct.Enabled = true;
@@ -123,18 +123,18 @@ namespace Billing_Win_App.UI_Forms
             var errorMsg = string.Empty;
 
             if (string.IsNullOrWhiteSpace(txtProductCode.Text))
-                errorMsg += StringHelper.AddCommaBefore(errorMsg, "Product code is required");
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, SD.errorProductCodeRequired);
 
             if (string.IsNullOrWhiteSpace(txtProductName.Text))
-                errorMsg += StringHelper.AddCommaBefore(errorMsg, "Product name is required");
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, SD.errorProductNameRequired);
 
             if (string.IsNullOrWhiteSpace(txtProductPrice.Text))
             {
-                errorMsg += StringHelper.AddCommaBefore(errorMsg, "Product price is required");
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, SD.errorProductPriceRequired);
             }
             else if (!ValidatorUtil.ValidatePrice(txtProductPrice.Text.Trim()))
             {
-                errorMsg += StringHelper.AddCommaBefore(errorMsg, "Invalid price (i.e. 10.55)");
+                errorMsg += StringHelper.AddCommaBefore(errorMsg, SD.errorInvalidPrice);
             }
 
             if (!string.IsNullOrWhiteSpace(errorMsg))
@@ -159,7 +159,7 @@ namespace Billing_Win_App.UI_Forms
 
         private void LinkBackToProductList_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            FormHelper.OpenChildForm(this.ParentForm, new FrmProductList(), "Product List");
+            FormHelper.OpenChildForm(this.ParentForm, new FrmProductList(), SD.textProductList);
         }
     }
 }

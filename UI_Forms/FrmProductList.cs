@@ -93,12 +93,12 @@ namespace Billing_Win_App.UI_Forms
             // Grid row index is used as the position in allProducts. This holds only while the
             // grid stays bound to this list in its original order.
             GlobalSD.ProductId = allProducts[selectedProductIndex].ProductId;
-            FormHelper.OpenChildForm(ParentForm, new FrmProduct(), "Edit Product", true, true);
+            FormHelper.OpenChildForm(ParentForm, new FrmProduct(), SD.textEditProduct, true, true);
         }
 
         private void OpenNewProductForm()
         {
-            FormHelper.OpenChildForm(ParentForm, new FrmProduct(), "New Product", true, true);
+            FormHelper.OpenChildForm(ParentForm, new FrmProduct(), SD.textNewProduct, true, true);
         }
 
         private void BtnAddNewProduct_Click(object sender, EventArgs e)
@@ -125,18 +125,18 @@ namespace Billing_Win_App.UI_Forms
             // If Delete key is pressed
             else if (e.KeyCode == Keys.Delete)
             {
-                DialogResult result = FormHelper.ShowMsgConfirmBox("Are you sure you want to delete the selected record?", "Confirm Delete");
+                DialogResult result = FormHelper.ShowMsgConfirmBox(SD.textConfirmDeleteRecord, SD.textConfirmDelete);
                 if (result == DialogResult.Yes)
                 {
                     OperationResult<string> deleteResult = _productService.Delete(allProducts[gridProductList.CurrentRow.Index].ProductId);
                     // A null result counts as a failure and shows the fallback message.
                     if (deleteResult != null && deleteResult.Success)
                     {
-                        FormHelper.ShowMsgSuccessBox("Record deleted successfully", "Success");
+                        FormHelper.ShowMsgSuccessBox(SD.successRecordDeleted, SD.textSuccess);
                         FetchProductList();
                     }
                     else
-                        FormHelper.ShowMsgFailedBox(deleteResult?.Message ?? "Something went wrong, contact Administrator.", "Failed");
+                        FormHelper.ShowMsgFailedBox(deleteResult?.Message ?? SD.errorSomethingWentWrong, SD.textFailed);
                 }
             }
         }

@@ -16,12 +16,12 @@ internal static class FormHelper
         // nothing opens.
         if (parentForm is not Dashboard dashboard)
         {
-            FormHelper.ShowMsgFailedBox("Something went wrong, contact Administrator.", "Internal Error Occurred");
+            FormHelper.ShowMsgFailedBox(SD.errorSomethingWentWrong, SD.textInternalErrorOccurred);
             return;
         }
         // Any title containing "New" (case-sensitive) clears the selected product and customer
         // ids, so the child form starts with no record selected.
-        if (formTitle.Contains("New"))
+        if (formTitle.Contains(SD.textNew))
         {
             GlobalSD.ProductId = null;
             GlobalSD.CustomerId = null;

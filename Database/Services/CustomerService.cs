@@ -1,6 +1,7 @@
 using Billing_Win_App.Database.DataContext;
 using Billing_Win_App.Database.DB_Entities;
 using Billing_Win_App.Models;
+using Billing_Win_App.Utils;
 using Microsoft.EntityFrameworkCore;
 
 namespace Billing_Win_App.Database.Services
@@ -64,7 +65,7 @@ namespace Billing_Win_App.Database.Services
             }
             catch (Exception ex)
             {
-                return new OperationResult<Customer>(false, "Internal Error Occurred" + Environment.NewLine + "Error Details: " + ex.Message, Customer.Init());
+                return new OperationResult<Customer>(false, SD.textInternalErrorOccurred + Environment.NewLine + "Error Details: " + ex.Message, Customer.Init());
             }
         }
 
@@ -82,7 +83,7 @@ namespace Billing_Win_App.Database.Services
             }
             catch (Exception ex)
             {
-                return new OperationResult<Customer>(false, "Internal Error Occurred" + Environment.NewLine + "Error Details: " + ex.Message, Customer.Init());
+                return new OperationResult<Customer>(false, SD.textInternalErrorOccurred + Environment.NewLine + "Error Details: " + ex.Message, Customer.Init());
             }
         }
 
@@ -96,7 +97,7 @@ namespace Billing_Win_App.Database.Services
                 customer.DeletedOn = DateTime.Now;
                 _dbContext.SaveChanges();
             }
-            else return new OperationResult<string>(false, "Error: Customer not found", string.Empty);
+            else return new OperationResult<string>(false, SD.errorCustomerNotFound, string.Empty);
 
             return new OperationResult<string>(true, string.Empty, string.Empty);
         }

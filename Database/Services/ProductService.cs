@@ -1,6 +1,7 @@
 using Billing_Win_App.Database.DataContext;
 using Billing_Win_App.Database.DB_Entities;
 using Billing_Win_App.Models;
+using Billing_Win_App.Utils;
 using Microsoft.EntityFrameworkCore;
 
 namespace Billing_Win_App.Database.Services
@@ -68,7 +69,7 @@ namespace Billing_Win_App.Database.Services
             {
                 // Failures come back as a result with the exception message and an initialised
                 // product, rather than being thrown.
-                return new OperationResult<Product>(false, "Internal Error Occurred" + Environment.NewLine + "Error Details: " + ex.Message, Product.Init());
+                return new OperationResult<Product>(false, SD.textInternalErrorOccurred + Environment.NewLine + "Error Details: " + ex.Message, Product.Init());
             }
         }
 
@@ -89,7 +90,7 @@ namespace Billing_Win_App.Database.Services
             }
             catch (Exception ex)
             {
-                return new OperationResult<Product>(false, "Internal Error Occurred" + Environment.NewLine + "Error Details: " + ex.Message, Product.Init());
+                return new OperationResult<Product>(false, SD.textInternalErrorOccurred + Environment.NewLine + "Error Details: " + ex.Message, Product.Init());
             }
         }
 
@@ -102,7 +103,7 @@ namespace Billing_Win_App.Database.Services
                 prod.DeletedOn = DateTime.Now;
                 _dbContext.SaveChanges();
             }
-            else return new OperationResult<string>(false, "Error: Product not found", string.Empty);
+            else return new OperationResult<string>(false, SD.errorProductNotFound, string.Empty);
 
             return new OperationResult<string>(true, string.Empty, string.Empty);
         }
