@@ -230,15 +230,10 @@ internal static class BillHelper
         #region Invoice From Info
         // Phone, Email and Website each appear twice in this snippet, and one Replace call fills
         // both places.
-        string fromInfo = ("<ins>Name</ins> : <strong>[{FullName}]</strong><br>" +
-            "<ins>GST</ins> : <strong>[{GSTNum}]</strong><br>" +
-            "<ins>Address</ins> : <i>[{FullAddress}]</i><br>" +
-            "<ins>Phone</ins> : <a href='tel:[{Phone}]'>[{Phone}]</a><br>" +
-            "<ins>Email</ins> : <a href='mailto:[{Email}]'>[{Email}]</a><br>" +
-            "<a href='[{Website}]' target='_blank'>[{Website}]</a>")
-                                    .Replace("[{FullName}]", myCompany.Name);
-        fromInfo = fromInfo.Replace("[{GSTNum}]", myCompany.GSTOrTIN);
-        fromInfo = fromInfo.Replace("[{FullAddress}]", StringHelper.FormatFullAddress(new Address
+        string fromInfo = SD.emailTextInvoiceFromDetailsReplace
+                                    .Replace(SD.emailTextInvoiceFullNameReplace, myCompany.Name);
+        fromInfo = fromInfo.Replace(SD.emailTextInvoiceGSTReplace, myCompany.GSTOrTIN);
+        fromInfo = fromInfo.Replace(SD.emailTextInvoiceFullAddressReplace, StringHelper.FormatFullAddress(new Address
         {
             AddressLine1 = myCompany.AddressLine1,
             AddressLine2 = myCompany.AddressLine2,
@@ -247,22 +242,19 @@ internal static class BillHelper
             Country = myCompany.Country,
             PinOrZipCode = myCompany.PinOrZipCode
         }));
-        fromInfo = fromInfo.Replace("[{Phone}]", myCompany.Contact);
-        fromInfo = fromInfo.Replace("[{Email}]", myCompany.Email);
-        fromInfo = fromInfo.Replace("[{Website}]", myCompany.Website);
+        fromInfo = fromInfo.Replace(SD.emailTextInvoicePhoneReplace, myCompany.Contact);
+        fromInfo = fromInfo.Replace(SD.emailTextInvoiceEmailReplace, myCompany.Email);
+        fromInfo = fromInfo.Replace(SD.emailTextInvoiceWebsiteReplace, myCompany.Website);
         #endregion
 
         #region Bill To Info
         // A customer id with no match falls back to Customer.Init(), so the bill still renders
         // instead of failing on a null customer.
         var selectedCustomer = allCustomers.FirstOrDefault(c => c.Id == invoiceHeader.CustomerId) ?? Customer.Init();
-        string billToInfo = ("<ins>Name</ins> : <strong>[{FullName}]</strong><br>" +
-            "<ins>GST</ins> : <strong>[{GSTNum}]</strong><br>" +
-            "<ins>Address</ins> : <i>[{FullAddress}]</i><br>" +
-            "<ins>Phone</ins> : <a href='tel:[{Phone}]'>[{Phone}]</a><br>")
-                                    .Replace("[{FullName}]", selectedCustomer.Name);
-        billToInfo = billToInfo.Replace("[{GSTNum}]", selectedCustomer.GSTOrTIN);
-        billToInfo = billToInfo.Replace("[{FullAddress}]", StringHelper.FormatFullAddress(new Address
+        string billToInfo = SD.emailTextInvoiceBillToDetailsReplace
+                                    .Replace(SD.emailTextInvoiceFullNameReplace, selectedCustomer.Name);
+        billToInfo = billToInfo.Replace(SD.emailTextInvoiceGSTReplace, selectedCustomer.GSTOrTIN);
+        billToInfo = billToInfo.Replace(SD.emailTextInvoiceFullAddressReplace, StringHelper.FormatFullAddress(new Address
         {
             AddressLine1 = selectedCustomer.AddressLine1,
             AddressLine2 = selectedCustomer.AddressLine2,
@@ -271,16 +263,15 @@ internal static class BillHelper
             Country = selectedCustomer.Country,
             PinOrZipCode = selectedCustomer.PinOrZipCode
         }));
-        billToInfo = billToInfo.Replace("[{Phone}]", selectedCustomer.Contact);
+        billToInfo = billToInfo.Replace(SD.emailTextInvoicePhoneReplace, selectedCustomer.Contact);
         #endregion
 
         #region Ship To Info
         // Ship-to details come from fields stored on the invoice header, not from the customer
         // record, so they can differ from the Bill To address.
-        string shipToInfo = ("<ins>Name</ins> : <strong>[{FullName}]</strong><br>" +
-            "<ins>Address</ins> : <i>[{FullAddress}]</i><br>")
-                                    .Replace("[{FullName}]", invoiceHeader.ShipToName);
-        shipToInfo = shipToInfo.Replace("[{FullAddress}]", StringHelper.FormatFullAddress(new Address
+        string shipToInfo = SD.emailTextInvoiceShipToDetailsReplace
+                                    .Replace(SD.emailTextInvoiceFullNameReplace, invoiceHeader.ShipToName);
+        shipToInfo = shipToInfo.Replace(SD.emailTextInvoiceFullAddressReplace, StringHelper.FormatFullAddress(new Address
         {
             AddressLine1 = invoiceHeader.ShipToAddressLine1,
             AddressLine2 = invoiceHeader.ShipToAddressLine2,
@@ -293,11 +284,11 @@ internal static class BillHelper
 
         #region Invoice Format
         string htmlText = InvoiceTemplate;
-        htmlText = htmlText.Replace("[{InvoiceNum}]", invoiceHeader.InvoiceNum);
-        htmlText = htmlText.Replace("[{InvoiceFromDetails}]", fromInfo);
-        htmlText = htmlText.Replace("[{InvoiceBillToDetails}]", billToInfo);
-        htmlText = htmlText.Replace("[{InvoiceShipToDetails}]", shipToInfo);
-        htmlText = htmlText.Replace("[{InvoiceDate}]", invoiceHeader.InvoiceDate.FormatString());
+        htmlText = htmlText.Replace(SD.emailTextInvoiceNumReplace, invoiceHeader.InvoiceNum);
+        htmlText = htmlText.Replace(SD.emailTextInvoiceFromReplace, fromInfo);
+        htmlText = htmlText.Replace(SD.emailTextInvoiceBillToReplace, billToInfo);
+        htmlText = htmlText.Replace(SD.emailTextInvoiceShipToReplace, shipToInfo);
+        htmlText = htmlText.Replace(SD.emailTextInvoiceDateReplace, invoiceHeader.InvoiceDate.FormatString());
         string invoiceCartInfo = "";
         // This subtotal is only for display and counts only the rows that are printed.
         decimal subTotal = 0;
@@ -310,34 +301,29 @@ internal static class BillHelper
             {
                 // For example, quantity 3 at price 12.50 gives 37.50.
                 decimal total = cartDetail.Quantity * cartDetail.Price;
-                invoiceCartInfo += ("<tr>" +
-                    "<td class=\"text-center\">[{ItemName}]</td>" +
-                    "<td class=\"text-center\">[{ItemPrice}]</td>" +
-                    "<td class=\"text-center\">[{ItemQuantity}]</td>" +
-                    "<td class=\"text-center\">[{Total}]</td>" +
-                    "</tr>")
-                                        .Replace("[{ItemName}]", product.Name+" ("+product.Code+")")
-                                        .Replace("[{ItemPrice}]", cartDetail.Price.ToPrice())
-                                        .Replace("[{ItemQuantity}]",cartDetail.Quantity.ToString())
-                                        .Replace("[{Total}]", total.ToPrice());
+                invoiceCartInfo += SD.emailTextRowTemplateReplace
+                                        .Replace(SD.emailTextInvoiceRowItemNameReplace, product.Name+" ("+product.Code+")")
+                                        .Replace(SD.emailTextInvoiceRowItemPriceReplace, cartDetail.Price.ToPrice())
+                                        .Replace(SD.emailTextInvoiceRowItemQuantityReplace,cartDetail.Quantity.ToString())
+                                        .Replace(SD.emailTextInvoiceRowTotalReplace, total.ToPrice());
                 subTotal += total;
             }
         }
-        htmlText = htmlText.Replace("[{InvoiceCartDetails}]", invoiceCartInfo);
-        htmlText = htmlText.Replace("[{SubTotal}]", subTotal.ToPrice());
-        htmlText = htmlText.Replace("[{ShippingAmount}]", invoiceHeader.ShippingAmount.ToPrice());
-        htmlText = htmlText.Replace("[{CGSTAmount}]", invoiceHeader.CGSTAmount.ToPrice());
-        htmlText = htmlText.Replace("[{SGSTAmount}]", invoiceHeader.SGSTAmount.ToPrice());
-        htmlText = htmlText.Replace("[{DiscountAmount}]", invoiceHeader.DiscountAmount.ToPrice());
+        htmlText = htmlText.Replace(SD.emailTextInvoiceCartDetailsReplace, invoiceCartInfo);
+        htmlText = htmlText.Replace(SD.emailTextSubTotalReplace, subTotal.ToPrice());
+        htmlText = htmlText.Replace(SD.emailTextShippingAmountReplace, invoiceHeader.ShippingAmount.ToPrice());
+        htmlText = htmlText.Replace(SD.emailTextCGSTAmountReplace, invoiceHeader.CGSTAmount.ToPrice());
+        htmlText = htmlText.Replace(SD.emailTextSGSTAmountReplace, invoiceHeader.SGSTAmount.ToPrice());
+        htmlText = htmlText.Replace(SD.emailTextDiscountAmountReplace, invoiceHeader.DiscountAmount.ToPrice());
         // A percentage of 9 becomes " (9%)", so the label reads "CGST (9%):".
-        htmlText = htmlText.Replace("[{CGSTValue}]", $" ({invoiceHeader.CGSTPercentage}%)");
-        htmlText = htmlText.Replace("[{SGSTValue}]", $" ({invoiceHeader.SGSTPercentage}%)");
+        htmlText = htmlText.Replace(SD.emailTextCGSTValueReplace, $" ({invoiceHeader.CGSTPercentage}%)");
+        htmlText = htmlText.Replace(SD.emailTextSGSTValueReplace, $" ({invoiceHeader.SGSTPercentage}%)");
         // The final total is recomputed from the details rather than read from the stored value.
         // This also overwrites RoundOffAmount and FinalTotal on the header object passed in.
         invoiceHeader = CalculateFinalTotalAmount(invoiceHeader);
         // The round-off printed is the one just recomputed, so it matches the final total.
-        htmlText = htmlText.Replace("[{RoundOffValue}]", invoiceHeader.RoundOffAmount.ToPrice());
-        htmlText = htmlText.Replace("[{FinalTotal}]", invoiceHeader.FinalTotal.ToPrice());
+        htmlText = htmlText.Replace(SD.emailTextRoundOffValueReplace, invoiceHeader.RoundOffAmount.ToPrice());
+        htmlText = htmlText.Replace(SD.emailTextFinalTotalReplace, invoiceHeader.FinalTotal.ToPrice());
         #endregion
 
         #region Invoice Download For Print
