@@ -19,7 +19,7 @@ namespace Billing_Win_App.UI_Forms
         private Button btnProduct;
         private Label lblFooterQuickLinks;
         private Button btnNewProduct;
-        private Button linkNewCustomer;
+        private Button btnNewCustomer;
         private Button btnDashboard;
         private NotifyIcon muCoreNotifyIcon;
         private Button btnChangePassword;
@@ -75,7 +75,7 @@ namespace Billing_Win_App.UI_Forms
             OpenChildForm(SD.textNewProduct, new FrmProduct(), false, false);
         }
 
-        private void LinkNewCustomer_Click(object sender, EventArgs e)
+        private void BtnNewCustomer_Click(object sender, EventArgs e)
         {
             OpenChildForm(SD.textNewCustomer, new FrmCustomer(), false, false);
         }
@@ -236,7 +236,7 @@ namespace Billing_Win_App.UI_Forms
             lblTitle = new Label();
             panelContent = new Panel();
             btnChangePassword = new Button();
-            linkNewCustomer = new Button();
+            btnNewCustomer = new Button();
             btnNewProduct = new Button();
             btnOrders = new Button();
             btnMyCompany = new Button();
@@ -333,7 +333,7 @@ namespace Billing_Win_App.UI_Forms
             // panelContent
             // 
             panelContent.Controls.Add(btnChangePassword);
-            panelContent.Controls.Add(linkNewCustomer);
+            panelContent.Controls.Add(btnNewCustomer);
             panelContent.Controls.Add(lblFooterQuickLinks);
             panelContent.Controls.Add(btnNewProduct);
             panelContent.Controls.Add(btnOrders);
@@ -366,24 +366,24 @@ namespace Billing_Win_App.UI_Forms
             btnChangePassword.UseVisualStyleBackColor = true;
             btnChangePassword.Click += BtnChangePassword_Click;
             // 
-            // linkNewCustomer
+            // btnNewCustomer
             // 
-            linkNewCustomer.BackgroundImageLayout = ImageLayout.Zoom;
-            linkNewCustomer.FlatAppearance.BorderColor = Color.Gray;
-            linkNewCustomer.FlatAppearance.BorderSize = 2;
-            linkNewCustomer.FlatStyle = FlatStyle.Flat;
-            linkNewCustomer.Font = new Font("Segoe UI", 9F, FontStyle.Bold);
-            linkNewCustomer.ForeColor = Color.RoyalBlue;
-            linkNewCustomer.Image = Properties.Resources.plus1;
-            linkNewCustomer.Location = new Point(124, 6);
-            linkNewCustomer.Name = "linkNewCustomer";
-            linkNewCustomer.Size = new Size(247, 50);
-            linkNewCustomer.TabIndex = 6;
-            linkNewCustomer.Text = "New Customer";
-            linkNewCustomer.TextAlign = ContentAlignment.MiddleRight;
-            linkNewCustomer.TextImageRelation = TextImageRelation.ImageBeforeText;
-            linkNewCustomer.UseVisualStyleBackColor = true;
-            linkNewCustomer.Click += LinkNewCustomer_Click;
+            btnNewCustomer.BackgroundImageLayout = ImageLayout.Zoom;
+            btnNewCustomer.FlatAppearance.BorderColor = Color.Gray;
+            btnNewCustomer.FlatAppearance.BorderSize = 2;
+            btnNewCustomer.FlatStyle = FlatStyle.Flat;
+            btnNewCustomer.Font = new Font("Segoe UI", 9F, FontStyle.Bold);
+            btnNewCustomer.ForeColor = Color.RoyalBlue;
+            btnNewCustomer.Image = Properties.Resources.plus1;
+            btnNewCustomer.Location = new Point(124, 6);
+            btnNewCustomer.Name = "btnNewCustomer";
+            btnNewCustomer.Size = new Size(247, 50);
+            btnNewCustomer.TabIndex = 6;
+            btnNewCustomer.Text = "New Customer";
+            btnNewCustomer.TextAlign = ContentAlignment.MiddleRight;
+            btnNewCustomer.TextImageRelation = TextImageRelation.ImageBeforeText;
+            btnNewCustomer.UseVisualStyleBackColor = true;
+            btnNewCustomer.Click += BtnNewCustomer_Click;
             // 
             // btnNewProduct
             // 
