@@ -149,9 +149,9 @@ namespace Billing_Win_App.UI_Forms
             myCompanyDetail.Country = txtCountry.Text ?? string.Empty;
             myCompanyDetail.PinOrZipCode = txtPinCode.Text ?? string.Empty;
 
-            var isSaved = _myCompanyService.Save(myCompanyDetail);
+            var savedCompany = _myCompanyService.Save(myCompanyDetail);
             // Save returning null is treated as failure, and the message is shown on the form.
-            if (isSaved == null)
+            if (savedCompany == null)
                 lblFormError.Text = SD.errorSomethingWentWrong;
             else
                 FormHelper.ShowMsgSuccessBox(SD.successCompanyDetailSaved, SD.textSuccess);

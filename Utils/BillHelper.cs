@@ -350,7 +350,7 @@ internal static class BillHelper
         #region Open To Print
         // UseShellExecute must be true for Windows to open the PDF with its associated viewer.
         // .NET defaults it to false, which fails for a file that is not an executable.
-        Process stat = new Process
+        Process process = new Process
         {
             StartInfo = new ProcessStartInfo(pdfFilePath)
             {
@@ -359,7 +359,7 @@ internal static class BillHelper
         };
         try
         {
-            stat.Start();
+            process.Start();
         }
         catch (System.ComponentModel.Win32Exception)
         {
